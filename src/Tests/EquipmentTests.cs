@@ -116,6 +116,7 @@ namespace BeastBreaker.Tests
             var original = new AvatarEquipmentData();
             var sword = Part(SwordShieldPart.PartType.Sword);
             var kit = Kit();
+            original.selectedWeapon = WeaponType.Bow;
             original.unlockedWeapons.Add(WeaponType.Sword);
             original.Equip(sword);
             original.AddToInventory(sword);
@@ -125,6 +126,7 @@ namespace BeastBreaker.Tests
             original.Equip(kit);
             original.AddToInventory(kit);
 
+            Assert.Equal(WeaponType.Bow, copy.selectedWeapon);
             Assert.Equal(new[] { WeaponType.Sword }, copy.unlockedWeapons);
             Assert.Equal(new[] { sword }, copy.GetEquipped(WeaponType.Sword));
             Assert.Equal(new[] { sword }, copy.GetInventory(WeaponType.Sword));

@@ -45,6 +45,7 @@ namespace BeastBreaker.Data
 
         public AvatarEquipmentData(AvatarEquipmentData equipmentData)
         {
+            selectedWeapon = equipmentData.selectedWeapon;
             unlockedWeapons = new(equipmentData.unlockedWeapons);
             equipped = new();
             foreach (var kv in equipmentData.equipped)
