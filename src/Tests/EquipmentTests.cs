@@ -87,6 +87,10 @@ namespace BeastBreaker.Tests
             Assert.Equal(new[] { kit }, loadout.GetEquipped(WeaponType.Sword));
             loadout.Equip(blade);
             Assert.Equal(new[] { blade }, loadout.GetEquipped(WeaponType.Sword));
+            var otherBlade = Component(Blade);
+            loadout.Equip(otherBlade);
+            Assert.Equal(new[] { otherBlade }, loadout.GetEquipped(WeaponType.Sword));
+            loadout.Equip(blade);
 
             Assert.True(loadout.IsEquipped(blade));
             loadout.Unequip(blade);

@@ -28,6 +28,8 @@ namespace BeastBreaker.Data.Equipment
                         break;
                 }
             }
+            else if (a is SwordShieldComponent acomp && b is SwordShieldComponent bcomp)
+                return acomp.compType == bcomp.compType;
             return false;
         }
 
