@@ -7,7 +7,7 @@ namespace BeastBreaker.Data.Equipment
         public override bool ConflictsWith(Equipment equipment)
         {
             if (this is SwordShieldKit || equipment is SwordShieldKit) return true;
-            return SwordEquipment.IsConflict(this, equipment) || SwordEquipment.IsConflict(equipment, this);
+            return IsConflict(this, equipment) || IsConflict(equipment, this);
         }
 
         internal static bool IsConflict(Equipment a, Equipment b)
